@@ -46,10 +46,8 @@ namespace Ultra_Muck
             var execAssembly = Assembly.GetExecutingAssembly();
             var resourceName = execAssembly.GetManifestResourceNames().Single(str => str.EndsWith(fileName));
             Debug.Log("Resource Name: " + resourceName);
-            using (var stream = execAssembly.GetManifestResourceStream(resourceName))
-            {
-                return AssetBundle.LoadFromStream(stream);
-            }
+            var stream = execAssembly.GetManifestResourceStream(resourceName);
+            return AssetBundle.LoadFromStream(stream);
         }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for Muck, the game: its classes that this mod patches, with plain bodies.
 using UnityEngine;
 
-public class InventoryItem : ScriptableObject
+public class InventoryItem : Object
 {
     public int id;
 }

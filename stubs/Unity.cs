@@ -14,8 +14,6 @@ namespace UnityEngine
 
     public class GameObject : Object { }
 
-    public class ScriptableObject : Object { }
-
     public class MonoBehaviour : Object { }
 
     public static class Debug
@@ -25,13 +23,13 @@ namespace UnityEngine
 
     public class AssetBundle
     {
-        private string[] lines;
+        private Lazy<string[]> lines;
 
         public static AssetBundle LoadFromStream(Stream stream) =>
-            new AssetBundle { lines = new StreamReader(stream).ReadToEnd().Split('\n') };
+            new AssetBundle { lines = new Lazy<string[]>(() => new StreamReader(stream).ReadToEnd().Split('\n')) };
 
         public T[] LoadAllAssets<T>() where T : Object, new() =>
-            lines.Where(l => l.StartsWith(typeof(T).Name + " ")).Select(l => new T { name = l.Substring(typeof(T).Name.Length + 1).Trim() }).ToArray();
+            lines.Value.Where(l => l.StartsWith(typeof(T).Name + " ")).Select(l => new T { name = l.Substring(typeof(T).Name.Length + 1).Trim() }).ToArray();
 
         public T LoadAsset<T>(string name) where T : Object, new() => LoadAllAssets<T>().FirstOrDefault(a => a.name == name);
     }
