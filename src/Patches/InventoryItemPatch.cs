@@ -14,12 +14,12 @@ namespace Ultra_Muck.Patches
         private static void Prefix(ItemManager __instance)
         {
             InventoryItem[] items = Main.items;
-            int l = __instance.allScriptableItems.Length;
+            int itemCount = __instance.allScriptableItems.Length;
             for(int i = 0; i < items.Length; i++)
             {
                 if (items[i])
                 {
-                    items[i].id = i + l;
+                    items[i].id = i + itemCount;
                 }
             }
             __instance.allScriptableItems = __instance.allScriptableItems.Concat(items).ToArray();
